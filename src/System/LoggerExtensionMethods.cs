@@ -11,7 +11,7 @@ namespace System
     public static class LoggerExtensionMethods
     {
         /// <summary>
-        /// Assertion hook for debug builds; performs no action.
+        /// Assertion hook for debug builds; logs the message through Logger.Error&lt;T&gt; when the expression is false.
         /// </summary>
         /// <typeparam name="T">The type of the object that is calling this method.</typeparam>
         /// <param name="instance">The object that is calling this method.</param>
@@ -29,6 +29,15 @@ namespace System
             [CallerFilePath] string callerPath = "",
             [CallerLineNumber] int lineNum = 0)
         {
+            if (!expression)
+            {
+                Logger.Error<T>(
+                    message,
+                    null,
+                    memberName,
+                    callerPath,
+                    lineNum);
+            }
         }
 
         /// <summary>
