@@ -95,9 +95,9 @@ namespace Microsoft.Research.VisionTools.Toolkit
                 Dictionary<string, double> doubleMetrics =
                     extraInfo.Where(p => p.Value is double).ToDictionary(p => string.Format("M_{0}", p.Key), p => ((double)p.Value));
 
-                // Make a copy, where all vals are strings instead of objects.
+                // Make a copy, where all vals are strings instead of objects; a null val becomes "".
                 Dictionary<string, string> stringProps =
-                    extraInfo.ToDictionary(p => p.Key, p => p.Value.ToString());
+                    extraInfo.ToDictionary(p => p.Key, p => Convert.ToString(p.Value));
 
                 // Peg the log info onto the props we're writing.
                 stringProps.Add("Logger_LogLevel", level.ToString());

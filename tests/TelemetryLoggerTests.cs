@@ -80,6 +80,17 @@ namespace Microsoft.Research.VisionTools.Toolkit.Tests
         }
 
         [Fact]
+        public void NullExtraInfoValueIsSentAsEmptyString()
+        {
+            var client = new RecordingClient();
+            var logger = new TelemetryLogger(client);
+
+            logger.Log(LogLevel.Warning, typeof(TelemetryLoggerTests), "no lens", new Dictionary<string, object> { { "lens", null } }, "member", "a/b.cs", 3);
+
+            Assert.Equal(string.Empty, Assert.Single(client.Events).Properties["lens"]);
+        }
+
+        [Fact]
         public void NullClientThrows()
         {
             Assert.Throws<ArgumentNullException>(() => new TelemetryLogger(null));
