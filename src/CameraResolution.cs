@@ -28,8 +28,8 @@ namespace Microsoft.Research.VisionTools.Toolkit
                 return false;
             }
 
-            CameraResolution rat = (CameraResolution)obj;
-            return rat.Height == this.Height && rat.Width == this.Width;
+            CameraResolution resolution = (CameraResolution)obj;
+            return resolution.Height == this.Height && resolution.Width == this.Width;
         }
 
         /// <summary>
