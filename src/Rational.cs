@@ -80,7 +80,7 @@ namespace Microsoft.Research.VisionTools.Toolkit
         {
             // There is no zero check. 0/0, which is what the parameterless constructor gives,
             // yields NaN, and n/0 yields positive or negative Infinity. Neither case throws.
-            return (double)this.Numerator / (double)this.Denominator;
+            return (double)this.Numerator / this.Denominator;
         }
 
         /// <summary>
