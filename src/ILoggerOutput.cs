@@ -32,9 +32,9 @@ namespace Microsoft.Research.VisionTools.Toolkit
     }
 
     /// <summary>
-    /// The ILogger interface specifies a single method to log a message.
+    /// The ILoggerOutput interface specifies a single method to log a message.
     /// 
-    /// Classes that implement the ILogger interface contain the implementation of
+    /// Classes that implement the ILoggerOutput interface contain the implementation of
     /// how to build a log message based on the caller member, filename path, and
     /// line number where the log message was called.
     /// </summary>
