@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Research.VisionTools.Toolkit;
 
 namespace Microsoft.Research.VisionTools.Toolkit
 {

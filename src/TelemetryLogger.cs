@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Research.VisionTools.Toolkit;
 
 namespace Microsoft.Research.VisionTools.Toolkit
 {
